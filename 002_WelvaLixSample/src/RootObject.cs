@@ -30,12 +30,11 @@ namespace WelvaLix.Sample
 				ip = (IPing)Activator.GetObject( type, url );
 				ip.Ping("RootObject.Ping ...");
 
-				// A match at index 0 is not counted, so the keyword must follow other text; a null
-				// message throws here and aborts.
-				if (msg.IndexOf("throw") > 0)
+				// A null message throws here and aborts.
+				if (msg.IndexOf("throw") >= 0)
 					throw new Exception("This is an exception test");
 
-				if (msg.IndexOf("msgbox") > 0)
+				if (msg.IndexOf("msgbox") >= 0)
 					if (System.Windows.Forms.MessageBox.Show("Are you sure to abort it?",
 						"Sample - RootObject",System.Windows.Forms.MessageBoxButtons.YesNo)
 						==System.Windows.Forms.DialogResult.Yes)

@@ -8,8 +8,7 @@ mono Server.exe <in >out & s=$!
 exec 3>in
 for i in $(seq 50); do grep -q Hit out && break; sleep .2; done
 ok ex hello "Transaction: commit"
-ok grep -zq "Echo ...
-.*Ping ..." out
+ok grep -Pzq "Echo \.\.\.\nRootObject.Ping" out
 ok ex throw "an exception test"
 ok grep -q "Transaction: abort" ex
 echo >&3; wait $s; ok test $? = 0

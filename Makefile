@@ -1,16 +1,16 @@
 MCS = mcs -sdk:4.8 -out:$@ -r:System.EnterpriseServices -r:System.Runtime.Remoting
 
 all: bin/Server.exe bin/Example.exe
-	cp 001_part/src/App.config bin/Server.exe.config
+	cp Server/App.config bin/Server.exe.config
 
-bin/WelvaLixSample.dll: 002_WelvaLixSample/src/*.cs stubs/ContextUtil.cs
+bin/WelvaLixSample.dll: WelvaLix.Sample/*.cs stubs/ContextUtil.cs
 	mkdir -p bin
 	$(MCS) -t:library -r:System.Windows.Forms $^
 
-bin/Server.exe: 001_part/src/Server.cs | bin/WelvaLixSample.dll
+bin/Server.exe: Server/Server.cs | bin/WelvaLixSample.dll
 	$(MCS) $^
 
-bin/Example.exe: bin/WelvaLixSample.dll 002_WelvaLixSample/example/Example.cs stubs/MsmqChannel.cs
+bin/Example.exe: bin/WelvaLixSample.dll Example/Example.cs stubs/MsmqChannel.cs
 	$(MCS) -r:$^
 
 test: all
